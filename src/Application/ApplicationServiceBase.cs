@@ -1,0 +1,6 @@
+namespace Evvalor.Frame.Kernel.Application
+{
+    public abstract class ApplicationServiceBase:IApplicationService
+    {
+    }
+}
