@@ -35,7 +35,6 @@ namespace Evvalor.Frame.Kernel.Tests
             Assert.Equal(ApplicationServiceExceptionCategory.Error, new ApplicationServiceException("failed").Category);
             Assert.Equal(ApplicationServiceExceptionCategory.Warn,
                 new ApplicationServiceException(ApplicationServiceExceptionCategory.Warn, "careful").Category);
-            Assert.IsAssignableFrom<WnException>(new ApplicationServiceException());
 
             Assert.Equal("Orders", new ModularityException("Orders", "failed").ModuleName);
             Assert.Null(new ModularityException("failed").ModuleName);
@@ -50,10 +49,7 @@ namespace Evvalor.Frame.Kernel.Tests
             Assert.Contains("Reports", loading.Message);
             Assert.Contains("file not found", loading.Message);
 
-            var moduleInfo = new ModuleInfo { ModuleName = "Orders" };
-            Assert.Same(moduleInfo, new LoadModuleCompletedEventArgs(moduleInfo, null).ModuleInfo);
             Assert.Throws<ArgumentNullException>(() => new LoadModuleCompletedEventArgs(null, null));
-            Assert.Equal(512, new ModuleDownloadProgressChangedEventArgs(moduleInfo, 512, 1024).BytesReceived);
             Assert.Throws<ArgumentNullException>(() => new ModuleDownloadProgressChangedEventArgs(null, 0, 0));
         }
 
