@@ -36,10 +36,15 @@ namespace Evvalor.Frame.Kernel.Data
 
         private byte[] Decrypt(byte[] ciphertext, byte[] key)
         {
-            TripleDESCryptoServiceProvider tdsp = new TripleDESCryptoServiceProvider();
-            tdsp.Key = this.MakeMD(key);
-            tdsp.Mode = CipherMode.ECB;
-            return tdsp.CreateDecryptor().TransformFinalBlock(ciphertext, 0, ciphertext.Length);
+            using (TripleDESCryptoServiceProvider tdsp = new TripleDESCryptoServiceProvider())
+            {
+                tdsp.Key = this.MakeMD(key);
+                tdsp.Mode = CipherMode.ECB;
+                using (ICryptoTransform transform = tdsp.CreateDecryptor())
+                {
+                    return transform.TransformFinalBlock(ciphertext, 0, ciphertext.Length);
+                }
+            }
         }
 
         private byte[] MakeMD(byte[] original)
@@ -74,10 +79,15 @@ namespace Evvalor.Frame.Kernel.Data
 
         private byte[] Encrypt(byte[] cleartext, byte[] key)
         {
-            TripleDESCryptoServiceProvider tdsp = new TripleDESCryptoServiceProvider();
-            tdsp.Key = this.MakeMD(key);
-            tdsp.Mode = CipherMode.ECB;
-            return tdsp.CreateEncryptor().TransformFinalBlock(cleartext, 0, cleartext.Length);
+            using (TripleDESCryptoServiceProvider tdsp = new TripleDESCryptoServiceProvider())
+            {
+                tdsp.Key = this.MakeMD(key);
+                tdsp.Mode = CipherMode.ECB;
+                using (ICryptoTransform transform = tdsp.CreateEncryptor())
+                {
+                    return transform.TransformFinalBlock(cleartext, 0, cleartext.Length);
+                }
+            }
         }
     }
 }

@@ -57,7 +57,10 @@ namespace Evvalor.Frame.Kernel.Modularity
             IEnumerable<IModuleInfo> moduleInfos = this.CreateModules();
             foreach (IModuleInfo moduleInfo in moduleInfos)
             {
-                AddModule(moduleInfo);
+                if (!this.modules.Exists(m => m.ModuleName == moduleInfo.ModuleName))
+                {
+                    AddModule(moduleInfo);
+                }
             }
         }
 
