@@ -7,7 +7,7 @@ namespace Evvalor.Frame.Kernel
     /// </summary>
     public class WnException : Exception
     {
-        public WnException() : this((string)null)
+        public WnException() : this(null)
         {
         }
 

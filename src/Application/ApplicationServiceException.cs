@@ -4,7 +4,7 @@ namespace Evvalor.Frame.Kernel.Application
 {
     public class ApplicationServiceException : WnException
     {
-        public ApplicationServiceException() : this((string)null)
+        public ApplicationServiceException() : this(null)
         {
         }
 

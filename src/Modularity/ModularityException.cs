@@ -11,7 +11,7 @@ namespace Evvalor.Frame.Kernel.Modularity
         /// <summary>
         /// 初始化<see cref="ModularityException"/>.
         /// </summary>
-        public ModularityException() : this((string)null)
+        public ModularityException() : this(null)
         {
         }
 
@@ -19,7 +19,7 @@ namespace Evvalor.Frame.Kernel.Modularity
         /// 初始化<see cref="ModularityException"/>.
         /// </summary>
         /// <param name="message">异常消息</param>
-        public ModularityException(string message) : this((string)null, message)
+        public ModularityException(string message) : this(null, message)
         {
         }
 
@@ -28,7 +28,7 @@ namespace Evvalor.Frame.Kernel.Modularity
         /// </summary>
         /// <param name="message">异常消息</param>
         /// <param name="innerException">内部异常.</param>
-        public ModularityException(string message, Exception innerException) : this((string)null, message, innerException)
+        public ModularityException(string message, Exception innerException) : this(null, message, innerException)
         {
         }
 
