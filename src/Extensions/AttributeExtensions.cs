@@ -27,7 +27,7 @@ namespace Evvalor.Frame.Kernel.Extensions
             var objs = type.GetCustomAttributes(typeof(T), inherit);
             foreach (var obj in objs)
             {
-                yield return obj as T; ;
+                yield return obj as T;
             }
         }
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Evvalor.Frame.Kernel.Extensions;
-using Evvalor.Frame.Kernel.Modularity;
 using System;
 using System.IO;
 

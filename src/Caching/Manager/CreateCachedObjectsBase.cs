@@ -18,7 +18,6 @@ namespace Evvalor.Frame.Kernel.Caching.Manager
         public void Create(bool isOverride)
         {
             ICacheContainer _container = ServiceLocator.Current.GetInstance<ICacheContainer>();
-            var _typeName = GetType().FullName;
             if (isOverride)
             {
                 lock (_lockObject)
