@@ -23,14 +23,12 @@ namespace Evvalor.Frame.Kernel.Caching.Manager
 
         public object Get(string key)
         {
-            object outobj = _cache.Get(key);
-            return outobj;
+            return _cache.Get(key);
         }
 
         public T Get<T>(string key) where T : class
         {
-            T outobj = _cache.Get<T>(key);
-            return outobj;
+            return _cache.Get<T>(key);
         }
 
         public void Set(string key, object value)
@@ -45,13 +43,8 @@ namespace Evvalor.Frame.Kernel.Caching.Manager
 
         public bool Contains(string key)
         {
-            bool blnHasKey = false;
             object cacheitem;
-            if (_cache.TryGetValue(key, out cacheitem) == true)
-            {
-                blnHasKey = true;
-            }
-            return blnHasKey;
+            return _cache.TryGetValue(key, out cacheitem);
         }
 
         public void Remove(string key)
